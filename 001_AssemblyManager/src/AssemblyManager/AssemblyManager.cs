@@ -22,9 +22,9 @@ namespace AssemblyManager
         
         public AssemblyManager()
         {
-            // The domain created here is not kept or used; add-ins are loaded into the current
-            // domain by Load.
-            AppDomain.CreateDomain("AssemblyManager");
+            // The domain created here is not kept or used, so it is unloaded at once; add-ins are
+            // loaded into the current domain by Load.
+            AppDomain.Unload(AppDomain.CreateDomain("AssemblyManager"));
             loadDict = new Dictionary<string, bool>();
         }
 
