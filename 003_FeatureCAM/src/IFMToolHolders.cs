@@ -4,10 +4,10 @@ namespace FeatureCAM {
     
     
     /// <summary>
-    /// TypeLibType 4160 is Dual | Dispatchable, so calls may go through the vtable or IDispatch;
+    /// Dual and dispatchable, so calls may go through the vtable or IDispatch;
     /// member order and DispIds must match the type library exactly.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("ED2399CF-12A9-413A-A869-DAD428BDA3E4")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Reflection.DefaultMemberAttribute("Item")]

@@ -11,7 +11,7 @@ namespace FeatureCAM {
     /// Dual dispatch interface; the declared member order and DispIds must stay in step with the
     /// type library or vtable calls land on the wrong method.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("FBAA15B3-8BD8-4C25-965C-40C2F2CDABBA")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Reflection.DefaultMemberAttribute("Item")]

@@ -7,7 +7,7 @@ namespace FeatureCAM {
     /// <summary>
     /// Arc objects share the toolpath object base; only a location getter is added here.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("51E72884-B322-4961-9790-1BCB06F00791")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IFMToolpathArc : IFMToolpathObj {

@@ -8,7 +8,7 @@ namespace FeatureCAM {
     /// Extends IFMFeature; because the interface is dual, redeclared members must keep their
     /// DispIds.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("8C9F0BDE-98FA-4447-860E-BB648C8FEA4B")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IFMToolpathFeature : IFMFeature {
@@ -41,11 +41,11 @@ namespace FeatureCAM {
         void BoundingBox([Optional, Out] out double minX, [Optional, Out] out double minY, [Optional, Out] out double minZ, [Optional, Out] out double maxX, [Optional, Out] out double maxY, [Optional, Out] out double maxZ, [Optional, In, DefaultParameterValue(tagFMCoordinateSpace.eCS_World)] tagFMCoordinateSpace coordinate_system, [Optional, In, DefaultParameterValue(null), MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object specified_ucs_or_setup);
         
         /// <summary>
-        /// TypeLibFunc 64 marks the member hidden in the type library; it stays callable but is not
+        /// Hidden in the type library: the member stays callable but is not
         /// listed to browsers.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1005)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void Edit();
         
         /// <summary>
@@ -62,7 +62,7 @@ namespace FeatureCAM {
         /// Hidden member; all three coordinates are optional outs.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1009)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetLocation([Optional, Out] out double X, [Optional, Out] out double Y, [Optional, Out] out double Z);
         
         /// <summary>
@@ -70,7 +70,7 @@ namespace FeatureCAM {
         /// omitting them.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1010)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetLocation([Optional, In, DefaultParameterValue(null), MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object X, [Optional, In, DefaultParameterValue(null), MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Y, [Optional, In, DefaultParameterValue(null), MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Z);
         
         /// <summary>

@@ -7,7 +7,7 @@ namespace FeatureCAM {
     /// <summary>
     /// Extends IFMOperation as a dual interface; DispIds here must match the type library.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("A6183A85-3905-40BA-A346-24ABC791E4A5")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IFMToolpathOperation : IFMOperation {
@@ -70,7 +70,7 @@ namespace FeatureCAM {
         /// Hidden member taking an integer selector.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(29)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void test5ax([In] int whichtest);
         
         /// <summary>
@@ -78,7 +78,7 @@ namespace FeatureCAM {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(30)]
         [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.R8)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         double Depth();
     }
 }

@@ -10,7 +10,7 @@ namespace FeatureCAM {
     /// <summary>
     /// Dual collection interface; Item and the enumerator must keep DispIds 0 and -4.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("6E6049ED-8314-4DEE-A772-BEBD6C5CFFAC")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Reflection.DefaultMemberAttribute("Item")]

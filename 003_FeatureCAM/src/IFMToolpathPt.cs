@@ -8,7 +8,7 @@ namespace FeatureCAM {
     /// Point objects share the toolpath object base with arcs, but here the location getter sits at
     /// DispId 4, not 3.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("BF5C0BF1-4580-4E04-820B-3F4CECB9E207")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IFMToolpathPt : IFMToolpathObj {

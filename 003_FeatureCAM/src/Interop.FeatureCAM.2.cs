@@ -71,7 +71,7 @@ namespace FeatureCAM {
         /// are only valid once the call returns without a COM error.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc((short)(TypeLibFuncFlags.FNonBrowsable))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [DispId(18)]
         public virtual extern void GetInfoForA1ToolCopy(
                         [Out, MarshalAs(UnmanagedType.BStr)] out string tool_name, 
