@@ -174,7 +174,7 @@ namespace FeatureCAM {
                         125,
                         59});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempMachineSimEventsGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -736,7 +736,7 @@ namespace FeatureCAM {
                         31,
                         242});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempDllAddInEventsGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -946,7 +946,7 @@ namespace FeatureCAM {
                         44,
                         255});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempAddInEventsGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

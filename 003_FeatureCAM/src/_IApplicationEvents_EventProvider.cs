@@ -58,7 +58,7 @@ namespace FeatureCAM
             // Through the ComTypes interface a failing HRESULT surfaces as an exception. Both
             // fields are then still null, so the next add simply runs Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is created only after the lookup succeeded, so a failed lookup never leaves
             // a list without a connection point.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -132,7 +132,7 @@ namespace FeatureCAM
                             // built from the same method on the same object matches the stored
                             // one.
                             if (((sinkHelper.m_FeatureEditDelegate != null) 
-                                        && ((bool)(sinkHelper.m_FeatureEditDelegate.Equals(handler)))))
+                                        && sinkHelper.m_FeatureEditDelegate.Equals(handler)))
                             {
                                 // The entry leaves the list before Unadvise runs. If Unadvise
                                 // throws, the exception propagates with the entry already gone and
@@ -215,7 +215,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_PreToolpathCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_PreToolpathCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_PreToolpathCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -287,7 +287,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_SideRecogAfterCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_SideRecogAfterCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_SideRecogAfterCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -357,7 +357,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentOpenDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentOpenDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentOpenDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -429,7 +429,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentNewDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentNewDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentNewDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -498,7 +498,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentActivateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentActivateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentActivateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -568,7 +568,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentDeactivateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentDeactivateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentDeactivateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -641,7 +641,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentBeforeCloseDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentBeforeCloseDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentBeforeCloseDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -710,7 +710,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentBeforePrintDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentBeforePrintDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentBeforePrintDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -780,7 +780,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentBeforeSaveDelegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentBeforeSaveDelegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentBeforeSaveDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -849,7 +849,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_HoleRecogAfterCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_HoleRecogAfterCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_HoleRecogAfterCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -919,7 +919,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_HoleRecogBeforeCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_HoleRecogBeforeCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_HoleRecogBeforeCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -987,7 +987,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_SimulationGougeDetectedDelegate != null) 
-                                        && ((bool)(sinkHelper.m_SimulationGougeDetectedDelegate.Equals(handler)))))
+                                        && sinkHelper.m_SimulationGougeDetectedDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1057,7 +1057,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_PostNCCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_PostNCCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_PostNCCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1126,7 +1126,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_UserFeatureVerifyDelegate != null) 
-                                        && ((bool)(sinkHelper.m_UserFeatureVerifyDelegate.Equals(handler)))))
+                                        && sinkHelper.m_UserFeatureVerifyDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1195,7 +1195,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_MillFeedSpeedDelegate != null) 
-                                        && ((bool)(sinkHelper.m_MillFeedSpeedDelegate.Equals(handler)))))
+                                        && sinkHelper.m_MillFeedSpeedDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1263,7 +1263,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_UserOperationDefaultToolDelegate != null) 
-                                        && ((bool)(sinkHelper.m_UserOperationDefaultToolDelegate.Equals(handler)))))
+                                        && sinkHelper.m_UserOperationDefaultToolDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1333,7 +1333,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_UserOperationFeedSpeedDelegate != null) 
-                                        && ((bool)(sinkHelper.m_UserOperationFeedSpeedDelegate.Equals(handler)))))
+                                        && sinkHelper.m_UserOperationFeedSpeedDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1402,7 +1402,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_UserOperationToolPathDelegate != null) 
-                                        && ((bool)(sinkHelper.m_UserOperationToolPathDelegate.Equals(handler)))))
+                                        && sinkHelper.m_UserOperationToolPathDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1470,7 +1470,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_StockMaterialChangedDelegate != null) 
-                                        && ((bool)(sinkHelper.m_StockMaterialChangedDelegate.Equals(handler)))))
+                                        && sinkHelper.m_StockMaterialChangedDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1539,7 +1539,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_CreateAnnotationTextDelegate != null) 
-                                        && ((bool)(sinkHelper.m_CreateAnnotationTextDelegate.Equals(handler)))))
+                                        && sinkHelper.m_CreateAnnotationTextDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1609,7 +1609,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_HoleRecogBeforeCreate2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_HoleRecogBeforeCreate2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_HoleRecogBeforeCreate2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1677,7 +1677,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_SetupActivateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_SetupActivateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_SetupActivateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1746,7 +1746,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentOpen2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentOpen2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentOpen2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1814,7 +1814,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentNew2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentNew2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentNew2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1882,7 +1882,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentActivate2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentActivate2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentActivate2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1951,7 +1951,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentDeactivate2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentDeactivate2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentDeactivate2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2019,7 +2019,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentBeforeClose2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentBeforeClose2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentBeforeClose2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2087,7 +2087,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentBeforePrint2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentBeforePrint2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentBeforePrint2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2155,7 +2155,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_DocumentBeforeSave2Delegate != null) 
-                                        && ((bool)(sinkHelper.m_DocumentBeforeSave2Delegate.Equals(handler)))))
+                                        && sinkHelper.m_DocumentBeforeSave2Delegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2223,7 +2223,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_PostNCSaveDelegate != null) 
-                                        && ((bool)(sinkHelper.m_PostNCSaveDelegate.Equals(handler)))))
+                                        && sinkHelper.m_PostNCSaveDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2291,7 +2291,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_NewFeatureCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_NewFeatureCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_NewFeatureCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2359,7 +2359,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_UserAttributeChangedDelegate != null) 
-                                        && ((bool)(sinkHelper.m_UserAttributeChangedDelegate.Equals(handler)))))
+                                        && sinkHelper.m_UserAttributeChangedDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2427,7 +2427,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_ActionAfterImportDelegate != null) 
-                                        && ((bool)(sinkHelper.m_ActionAfterImportDelegate.Equals(handler)))))
+                                        && sinkHelper.m_ActionAfterImportDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -2496,7 +2496,7 @@ namespace FeatureCAM
                         {
                             _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((sinkHelper.m_PreNCCreateDelegate != null) 
-                                        && ((bool)(sinkHelper.m_PreNCCreateDelegate.Equals(handler)))))
+                                        && sinkHelper.m_PreNCCreateDelegate.Equals(handler)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -36,8 +36,7 @@ namespace AssemblyManager
 
         public override AppDomain CreateDomain(string friendlyName, System.Security.Policy.Evidence securityInfo, AppDomainSetup appDomainInfo)
         {
-            AppDomain domain = base.CreateDomain(friendlyName, securityInfo, appDomainInfo);
-            return domain;
+            return base.CreateDomain(friendlyName, securityInfo, appDomainInfo);
         }
 
         /// <summary>
@@ -268,8 +267,7 @@ namespace AssemblyManager
         {
             bool loaded;
             // Paths never passed to Load report false.
-            bool success = loadDict.TryGetValue(assemblyFilename, out loaded);
-            if (success)
+            if (loadDict.TryGetValue(assemblyFilename, out loaded))
             {
                 return loaded;
             }
