@@ -214,10 +214,10 @@ namespace FeatureCAM {
                 if ((this.m_aEventSinkHelpers != null)) {
                     // The count is read once. The loop stops at the first match, so the index
                     // shift caused by RemoveAt never affects it.
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         // Delegate.Equals compares target and method, so a separate delegate
@@ -234,7 +234,7 @@ namespace FeatureCAM {
                             // The count is the size before removal, so above 1 means other helpers
                             // remain and the connection point stays in use. Example: 3 helpers
                             // before, 2 after, and nothing else is released.
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             // This was the last helper. Release the connection point and drop the
@@ -283,10 +283,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_DoSomethingDelegate != null) 
@@ -294,7 +294,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -338,10 +338,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_MoveToolDelegate != null) 
@@ -349,7 +349,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -393,10 +393,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_SpindleDelegate != null) 
@@ -404,7 +404,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -448,10 +448,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_ToolChangeDelegate != null) 
@@ -459,7 +459,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -503,10 +503,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_SimInitDelegate != null) 
@@ -514,7 +514,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -558,10 +558,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_PreToolChangeDelegate != null) 
@@ -569,7 +569,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -613,10 +613,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMMachineSimEvents_SinkHelper tempSinkHelper = ((_IFMMachineSimEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_PartHandleDelegate != null) 
@@ -624,7 +624,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -771,10 +771,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMDllAddInEvents_SinkHelper tempSinkHelper = ((_IFMDllAddInEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_OnConnectDelegate != null) 
@@ -782,7 +782,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -826,10 +826,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMDllAddInEvents_SinkHelper tempSinkHelper = ((_IFMDllAddInEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_OnDisConnectDelegate != null) 
@@ -837,7 +837,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -981,10 +981,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMAddInEvents_SinkHelper tempSinkHelper = ((_IFMAddInEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_OnConnectDelegate != null) 
@@ -992,7 +992,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -1036,10 +1036,10 @@ namespace FeatureCAM {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int m_aEventSinkHelpersCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < m_aEventSinkHelpersCount); 
+                    ; (i < count); 
                     i = (i + 1)) {
                         _IFMAddInEvents_SinkHelper tempSinkHelper = ((_IFMAddInEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if ((((tempSinkHelper.m_OnDisConnectDelegate != null) 
@@ -1047,7 +1047,7 @@ namespace FeatureCAM {
                                     == true)) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
-                            if ((m_aEventSinkHelpersCount > 1)) {
+                            if ((count > 1)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);

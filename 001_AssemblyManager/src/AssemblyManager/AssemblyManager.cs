@@ -318,12 +318,12 @@ namespace AssemblyManager
         /// <summary>
         /// Calls a function from the .net add-in based on a name string
         /// </summary>
-        /// <param name="assemblyName"></param>
+        /// <param name="assemblyFilename"></param>
         /// <param name="functionName"></param>
-        public void CallFunction(string assemblyName, string functionName)
+        public void CallFunction(string assemblyFilename, string functionName)
         {
             MethodInfo minfo = null;
-            Assembly assembly = GetLoadedAssemblyByPath(assemblyName);
+            Assembly assembly = GetLoadedAssemblyByPath(assemblyFilename);
             // An unknown assembly or name does nothing; the method found must be static and take
             // no parameters.
             if (assembly != null && GetCallbackByName(assembly, functionName, out minfo))
@@ -341,8 +341,8 @@ namespace AssemblyManager
         void Unload(string assemblyFilename);
         bool IsValidManaged(string assemblyFilename);
         bool IsLoaded(string assemblyFilename);
-        bool OnConnect(string domainName, int flags);
-        bool OnDisConnect(string domainName, int flags);
+        bool OnConnect(string assemblyFilename, int flags);
+        bool OnDisConnect(string assemblyFilename, int flags);
         bool OnClose();
         void CallFunction(string assemblyFilename, string functionName);
     }
